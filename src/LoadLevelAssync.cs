@@ -80,7 +80,7 @@ public class LoadLevelAssync : MonoBehaviour {
 				// instead of a level. A key that was never saved reads as 0.
 				if (PlayerPrefs.GetInt ("car1buyed") == 0 &&
 					PlayerPrefs.GetInt ("car2buyed") == 0 &&
-					PlayerPrefs.GetInt ("ca32buyed") == 0  &&
+					PlayerPrefs.GetInt ("car3buyed") == 0  &&
 					PlayerPrefs.GetInt ("car4buyed") == 0  &&
 					PlayerPrefs.GetInt ("car5buyed") == 0 ) {
                     Instantiate (Resources.Load ("UIRootNeedCar"));

@@ -2,6 +2,69 @@ using UnityEngine;
 
 public partial class UICenterOnChild : MonoBehaviour
 {
+    // The centred car, "Item1" to "Item12".
+    public string closestName;
+    public int car1cost, car2cost, car3cost, car4cost, car5cost, car6cost, car7cost, car8cost, car9cost, car10cost, car11cost, car12cost;
+    // Three prices for each car, one per upgrade level, in money and in points.
+    public int[] carupgradecostengine1, carupgradecostengine2, carupgradecostengine3, carupgradecostengine4, carupgradecostengine5, carupgradecostengine6,
+        carupgradecostengine7, carupgradecostengine8, carupgradecostengine9, carupgradecostengine10, carupgradecostengine11, carupgradecostengine12;
+    public int[] carupgradecostrpengine1, carupgradecostrpengine2, carupgradecostrpengine3, carupgradecostrpengine4, carupgradecostrpengine5, carupgradecostrpengine6,
+        carupgradecostrpengine7, carupgradecostrpengine8, carupgradecostrpengine9, carupgradecostrpengine10, carupgradecostrpengine11, carupgradecostrpengine12;
+    public Transform Zamok;
+    public GameObject ButtonBuy;
+    public GameObject[] UpgradeButtons;
+    public GameObject LabelTotalMoney, LabelTotalRP, carCostLabel;
+    // The upgrade offered by CheckCarUpgrade, for the confirm dialog.
+    public string upgradeName, upgradeNameNumber;
+    public int minusMoney, minusRP, nextUpgradeMoney, nextUpgradeRP;
+
+    void OnEnable()
+    {
+        Recenter();
+    }
+
+    void OnDragEnd()
+    {
+        Recenter();
+    }
+
+    /// <summary>
+    /// Moves the row so that its active child nearest x 0 sits at x 0, keeps that child's name in
+    /// closestName and shows the car's state: owned, the upgrade buttons; else the lock, the buy
+    /// button and the car's cost.
+    /// </summary>
+    public void Recenter()
+    {
+        Transform closest = null;
+        for (int i = 0; i < transform.childCount; ++i)
+        {
+            Transform child = transform.GetChild(i);
+            if (child.gameObject.activeInHierarchy && (closest == null || Mathf.Abs(child.position.x) < Mathf.Abs(closest.position.x)))
+            {
+                closest = child;
+            }
+        }
+        if (closest == null)
+        {
+            return;
+        }
+        transform.position = transform.position - new Vector3(closest.position.x, 0f, 0f);
+        closestName = closest.name;
+        int car = int.Parse(closestName.Substring("Item".Length));
+        bool owned = PlayerPrefs.GetInt("car" + car + "buyed") == 1;
+        Zamok.gameObject.SetActive(!owned);
+        ButtonBuy.SetActive(!owned);
+        for (int i = 0; i < UpgradeButtons.Length; ++i)
+        {
+            UpgradeButtons[i].SetActive(owned);
+        }
+        if (!owned)
+        {
+            int[] costs = { car1cost, car2cost, car3cost, car4cost, car5cost, car6cost, car7cost, car8cost, car9cost, car10cost, car11cost, car12cost };
+            carCostLabel.GetComponent<UILabel>().text = "$ " + costs[car - 1];
+        }
+    }
+
     /// <summary>
     /// Charges for and unlocks the vehicle whose child name is in closestName ("Item1" to
     /// "Item12"). No balance check or already-owned check is made here, so the caller decides
