@@ -2,7 +2,7 @@
 // or a test may set, Disconnect, and Instantiate, which makes the Resources prefab locally.
 using UnityEngine;
 
-public enum ConnectionState { Disconnected, Connecting, Connected }
+public enum ConnectionState { Disconnected, Connected }
 
 public static class PhotonNetwork
 {

@@ -176,7 +176,7 @@ namespace UnityEngine
             }
         }
 
-        internal static void Invoke(MonoBehaviour owner, string method, float time, float rate) =>
+        internal static void InvokeRepeating(MonoBehaviour owner, string method, float time, float rate) =>
             calls.Add(new Call { owner = owner, method = method, due = Time.now + time, rate = rate });
 
         internal static void CancelInvoke(MonoBehaviour owner) => calls.RemoveAll(c => c.owner == (object)owner);
@@ -187,7 +187,7 @@ namespace UnityEngine
                 while (calls.Contains(c) && Time.now >= c.due - 1e-4)
                 {
                     if (c.owner.destroyed) { calls.Remove(c); break; }
-                    if (c.rate < 0f) calls.Remove(c); else c.due += c.rate;
+                    c.due += c.rate;
                     Send(c.owner, c.method);
                 }
         }
@@ -214,7 +214,6 @@ namespace UnityEngine
             copy.SetActiveSilently(source.activeSelf);
             copy.transform.localPosition = source.transform.localPosition;
             copy.transform.localRotation = source.transform.localRotation;
-            copy.transform.localScale = source.transform.localScale;
             map[source] = copy;
             map[source.transform] = copy.transform;
             foreach (Component c in source.components)

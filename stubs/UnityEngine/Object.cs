@@ -28,8 +28,6 @@ namespace UnityEngine
 
         public override int GetHashCode() => RuntimeHelpers.GetHashCode(this);
 
-        public override string ToString() => name;
-
         internal Object CloneMembers() => (Object)MemberwiseClone();
 
         public static void Destroy(Object obj) => Destroy(obj, 0f);
@@ -89,10 +87,8 @@ namespace UnityEngine
         public Coroutine StartCoroutine(string methodName) =>
             Engine.StartCoroutine(this, (IEnumerator)Engine.Send(this, methodName));
 
-        public void Invoke(string methodName, float time) => Engine.Invoke(this, methodName, time, -1f);
-
         public void InvokeRepeating(string methodName, float time, float repeatRate) =>
-            Engine.Invoke(this, methodName, time, repeatRate);
+            Engine.InvokeRepeating(this, methodName, time, repeatRate);
 
         public void CancelInvoke() => Engine.CancelInvoke(this);
 

@@ -6,22 +6,18 @@ using System;
 
 namespace UnityEngine
 {
-    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+    public enum ForceMode { Acceleration }
 
     public class Rigidbody : Component
     {
         public Vector3 velocity { get; set; }
         public bool isKinematic { get; set; }
         public float drag { get; set; }
-        public float mass { get; set; } = 1f;
 
+        /// <summary>Acceleration: the force times the step is added to the velocity.</summary>
         public void AddForce(Vector3 force, ForceMode mode)
         {
-            if (isKinematic) return;
-            float dt = Time.deltaTime;
-            velocity += mode == ForceMode.Acceleration ? force * dt
-                : mode == ForceMode.Force ? force * (dt / mass)
-                : mode == ForceMode.Impulse ? force / mass : force;
+            if (!isKinematic) velocity += force * Time.deltaTime;
         }
     }
 
@@ -32,7 +28,6 @@ namespace UnityEngine
 
     public class BoxCollider : Collider
     {
-        public Vector3 center { get; set; }
         public Vector3 size { get; set; } = Vector3.one;
     }
 
@@ -60,7 +55,7 @@ namespace UnityEngine
             foreach (BoxCollider box in (BoxCollider[])Object.FindObjectsOfType(typeof(BoxCollider)))
             {
                 if (!box.enabled) continue;
-                Vector3 c = box.transform.position + box.center, h = box.size / 2f;
+                Vector3 c = box.transform.position, h = box.size / 2f;
                 float near = 0f, far = maxDistance;
                 int axis = -1;
                 float[] o = { ray.origin.x, ray.origin.y, ray.origin.z }, d = { ray.direction.x, ray.direction.y, ray.direction.z };

@@ -44,10 +44,8 @@ namespace UnityEngine
 
         public static int GetInt(string key) => store.TryGetValue(key, out object v) && v is int i ? i : 0;
         public static float GetFloat(string key) => store.TryGetValue(key, out object v) && v is float f ? f : 0f;
-        public static string GetString(string key) => store.TryGetValue(key, out object v) && v is string s ? s : "";
         public static void SetInt(string key, int value) => store[key] = value;
         public static void SetFloat(string key, float value) => store[key] = value;
-        public static void SetString(string key, string value) => store[key] = value;
         public static void DeleteAll() => store.Clear();
     }
 
