@@ -69,7 +69,7 @@ public class EffectsTests : SceneTest
         wall.GetComponent<BoxCollider>().enabled = false;
         Input.mouseButtonUp = true;
         Engine.Frame();
-        Assert.Single(System.Array.FindAll(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == "Mud(Clone)"));
+        Assert.Equal(1, Count("Mud(Clone)"));
     }
 
     [Fact]

@@ -21,12 +21,6 @@ public class LevelTests : SceneTest
         camera.playerCar = root.transform;
     }
 
-    static void WaitForGreen(UISprite light)
-    {
-        for (int i = 0; i < 400 && light.fillAmount < 1f; i++) Engine.Frame();
-        Assert.Equal(1f, light.fillAmount);
-    }
-
     [Fact]
     public void J16_TimedStartLightGivesControlThenCountsDownToTimeOver()
     {
@@ -333,7 +327,4 @@ public class LevelTests : SceneTest
         Engine.Run(7.1f);
         Assert.Equal(6, Count("Rock(Clone)"));
     }
-
-    static int Count(string name) =>
-        System.Array.FindAll(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == name).Length;
 }

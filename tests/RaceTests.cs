@@ -15,12 +15,6 @@ public class RaceTests : SceneTest
         return car;
     }
 
-    static void WaitForGreen(UISprite light)
-    {
-        for (int i = 0; i < 400 && light.fillAmount < 1f; i++) Engine.Frame();
-        Assert.Equal(1f, light.fillAmount);
-    }
-
     [Fact]
     public void J24_RaceSpawnsThePlayerAndTaggedOpponentsWithoutControl()
     {

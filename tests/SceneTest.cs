@@ -57,6 +57,16 @@ public abstract class SceneTest
 
     protected static GameObject Spawned(string prefab) => GameObject.Find(prefab + "(Clone)");
 
+    protected static int Count(string name) =>
+        System.Array.FindAll(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == name).Length;
+
+    /// <summary>Runs frames until the start light is full.</summary>
+    protected static void WaitForGreen(UISprite light)
+    {
+        for (int i = 0; i < 400 && light.fillAmount < 1f; i++) Engine.Frame();
+        Assert.Equal(1f, light.fillAmount);
+    }
+
     protected static AudioSource Sound(string name = "Sound") => Make(name).AddComponent<AudioSource>();
 
     protected static void SetNumbered(object script, string prefix, GameObject[] objects)
