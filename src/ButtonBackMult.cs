@@ -44,6 +44,11 @@ public class ButtonBackMult : MonoBehaviour {
 					Panel2.SetActive(false);	
 				}
 				
+				if(Panel3)
+				{
+					Panel3.SetActive(false);	
+				}
+				
                                MainPanel.SetActive(true);	
 			}
 		}

@@ -301,16 +301,18 @@ public class MenuTests : SceneTest
     {
         SceneManager.LoadScene("lobby");
         Engine.Frame();
-        GameObject main = Make("PanelMain"), panel1 = Make("Panel1");
+        GameObject main = Make("PanelMain"), panel1 = Make("Panel1"), panel3 = Make("Panel3");
         var back = Make("ButtonBack").AddComponent<ButtonBackMult>();
         back.soundBman = Sound().gameObject;
         back.MainPanel = main;
         back.Panel1 = panel1;
+        back.Panel3 = panel3;
         main.SetActive(false);
 
         back.OnPress(true);
         Engine.Frame();
         Assert.False(panel1.activeSelf);
+        Assert.False(panel3.activeSelf);
         Assert.True(main.activeSelf);
         Assert.Equal("lobby", Application.loadedLevelName);
 
