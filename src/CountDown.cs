@@ -20,12 +20,12 @@ public class CountDown : MonoBehaviour
             myTimer -= Time.deltaTime;
 
             //Show the seconds part of the remaining time on the label
-            int minuts = Mathf.FloorToInt(myTimer / 60);
+            int minutes = Mathf.FloorToInt(myTimer / 60);
             // The seconds part of the remaining time, for example 75.4 gives 1 minute and 15
             // seconds.
-            int sec = Mathf.FloorToInt(myTimer - (minuts * 60));
+            int sec = Mathf.FloorToInt(myTimer - (minutes * 60));
 
-            string str = string.Format("{0:0}:{1:00}", minuts, sec);
+            string str = string.Format("{0:0}:{1:00}", minutes, sec);
             // Only the seconds go on the label, so 75 seconds shows "15", not "1:15".
             myLabel.text = sec.ToString();
 

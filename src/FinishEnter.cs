@@ -185,10 +185,10 @@ public class FinishEnter : MonoBehaviour
     public void Hack()
     {
         cam = GameObject.FindGameObjectWithTag("PlayerCamera");
-        RCC_CarControllerV3[] hinges = FindObjectsOfType(typeof(RCC_CarControllerV3)) as RCC_CarControllerV3[];
-        foreach (RCC_CarControllerV3 hinge in hinges)
+        RCC_CarControllerV3[] cars = FindObjectsOfType(typeof(RCC_CarControllerV3)) as RCC_CarControllerV3[];
+        foreach (RCC_CarControllerV3 car in cars)
         {
-            tempCar = hinge.gameObject;
+            tempCar = car.gameObject;
         }
         StartCoroutine(CEN(1f));
     }
@@ -202,10 +202,10 @@ public class FinishEnter : MonoBehaviour
         SetLevC();
         // Stops pending Invoke calls on every lev19svetoforTimer so none of them fire during the
         // ending.
-        lev19svetoforTimer[] hinges = FindObjectsOfType(typeof(lev19svetoforTimer)) as lev19svetoforTimer[];
-        foreach (lev19svetoforTimer hinge in hinges)
+        lev19svetoforTimer[] timers = FindObjectsOfType(typeof(lev19svetoforTimer)) as lev19svetoforTimer[];
+        foreach (lev19svetoforTimer timer in timers)
         {
-            hinge.CancelInvoke();
+            timer.CancelInvoke();
         }
         // The camera is detached from the car before the car is destroyed, so it never follows a
         // destroyed object.
@@ -249,10 +249,10 @@ public class FinishEnter : MonoBehaviour
         yield return new WaitForSeconds(1f);
         // Dashboards are removed a second after the end screen appears, so they are gone before
         // the car is destroyed.
-        RCC_NGUIDashboardDisplay[] hin = FindObjectsOfType(typeof(RCC_NGUIDashboardDisplay)) as RCC_NGUIDashboardDisplay[];
-        foreach (RCC_NGUIDashboardDisplay hinge in hin)
+        RCC_NGUIDashboardDisplay[] dashboards = FindObjectsOfType(typeof(RCC_NGUIDashboardDisplay)) as RCC_NGUIDashboardDisplay[];
+        foreach (RCC_NGUIDashboardDisplay dashboard in dashboards)
         {
-            Destroy(hinge.gameObject);
+            Destroy(dashboard.gameObject);
         }
         yield return new WaitForSeconds(1.5f);
         // The vehicle is destroyed last, 4 seconds after the sequence starts, counting all four

@@ -27,37 +27,37 @@ public class finishMoneyRPRACEfinal : MonoBehaviour {
 		
 		GM = GameObject.FindGameObjectWithTag("GameManagerRace").GetComponent<RaceManager>();
 		
-		int lolLevel = 1;
+		int payoutDivisor = 1;
 		
 			// Solo races pay less on each repeat: 1st finish gives full money, 2nd half, 3rd a
 			// quarter, 4th an eighth, 5th on nothing.
 			if (!GM.tugofwarANDdrag && !GM.raceMult) {
 				if (PlayerPrefs.GetInt(SceneManager.GetActiveScene().name) < 2) {
 				
-					lolLevel = 1;
+					payoutDivisor = 1;
 				} else if (PlayerPrefs.GetInt(SceneManager.GetActiveScene().name) < 3) {
 				
-					lolLevel = 2;
+					payoutDivisor = 2;
 				} else if (PlayerPrefs.GetInt(SceneManager.GetActiveScene().name) < 4) {
 				
-					lolLevel = 4;
+					payoutDivisor = 4;
 				} else if (PlayerPrefs.GetInt(SceneManager.GetActiveScene().name) < 5){
 				
-					lolLevel = 8;
+					payoutDivisor = 8;
 				} else {
-					lolLevel = 0;
+					payoutDivisor = 0;
 				}
 
 			}
 		
 		if (!GM.tugofwarANDdrag && !GM.raceMult) {
 		
-			if (lolLevel > 0) {
+			if (payoutDivisor > 0) {
 			
 				// Integer division: 1000 money on the third finish gives 250, and small rewards
 				// can round to 0.
-				plusTotalMoney = GM.MoneyForLevel / lolLevel;
-				if (lolLevel == 1) {
+				plusTotalMoney = GM.MoneyForLevel / payoutDivisor;
+				if (payoutDivisor == 1) {
 					// Points are paid only on the first finish of a solo scene.
 					plusTotalRP = GM.RPForLevel; 
 				} else {

@@ -49,8 +49,8 @@ namespace EVP {
 			
 			svetofor.GetComponent<UISprite>().fillAmount = 1f;
 			
-			RCC_Camera[] hinges = FindObjectsOfType (typeof(RCC_Camera)) as RCC_Camera[];
-			foreach (RCC_Camera obj in hinges) {
+			RCC_Camera[] cameras = FindObjectsOfType (typeof(RCC_Camera)) as RCC_Camera[];
+			foreach (RCC_Camera obj in cameras) {
 				obj.fastCam = true;
 			}
 			// The race manager is told to start only after the light is full.
