@@ -15,12 +15,12 @@ public class ButtonSettingsCar : MonoBehaviour
             if (UIset == null)
             {
                 // The object is renamed so other scripts can find it by the name "UISettingsCar".
-                UIset = (GameObject)Instantiate((Resources.Load("UIsettingsCar")));
+                UIset = (GameObject)Instantiate(Resources.Load("UIsettingsCar"));
                 UIset.name = "UISettingsCar";
             }
             else
             {
-                Destroy(UIset.gameObject);
+                Destroy(UIset);
             }
 
         }

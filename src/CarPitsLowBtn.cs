@@ -6,10 +6,6 @@ using UnityEngine;
 public class CarPitsLowBtn : MonoBehaviour
 {
 
-    public CarPitsLowBtn()
-    {
-    }
-
     void Start()
     {
 

@@ -25,7 +25,6 @@ public class CountDown : MonoBehaviour
             // seconds.
             int sec = Mathf.FloorToInt(myTimer - (minutes * 60));
 
-            string str = string.Format("{0:0}:{1:00}", minutes, sec);
             // Only the seconds go on the label, so 75 seconds shows "15", not "1:15".
             myLabel.text = sec.ToString();
 

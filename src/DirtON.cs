@@ -41,7 +41,6 @@ public class DirtON : MonoBehaviour {
 			}
 			mat.SetFloat ("_lerp01", t);
 			//glass material
-			Color.Lerp(Color.white, Color.black, Mathf.PingPong(Time.time, 1));
 			matGlass.color = Color.LerpUnclamped( new Color(0f,0f,0f, 0.7f),new Color(0.39f, 0.33f, 0.27f, 0.7f) , t);
 		}
 		else

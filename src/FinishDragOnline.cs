@@ -25,7 +25,7 @@ public class FinishDragOnline : MonoBehaviour {
 	{
 		// The trigger and renderer are turned off straight away so the same finish cannot fire a
 		// second time.
-		PhotonNetwork.Instantiate("FinishedOnline", new Vector3(0f,0f,0f), Quaternion.identity,0);
+		PhotonNetwork.Instantiate("FinishedOnline", Vector3.zero, Quaternion.identity,0);
 		GetComponent<BoxCollider> ().enabled = false;
 		GetComponent<Renderer > ().enabled = false;
 		cam = GameObject.FindGameObjectWithTag("PlayerCamera");
@@ -71,11 +71,11 @@ public class FinishDragOnline : MonoBehaviour {
 			UM_AdManager.ShowInterstitialAd(); 
 		}
 				if (t.Equals ("lose")) {
-					Instantiate ((Resources.Load ("UIRootEndLevelRaceLOOSEDRAG")));
+					Instantiate (Resources.Load ("UIRootEndLevelRaceLOOSEDRAG"));
 					
 				} else {
 
-			Instantiate ((Resources.Load ("UIRootEndLevelRaceOnline")));
+			Instantiate (Resources.Load ("UIRootEndLevelRaceOnline"));
 
 				}
 

@@ -45,8 +45,8 @@ public class GameManagerRace : MonoBehaviour {
 			_playerCar = Instantiate (OpponentCars[0], SpawnPoints [i].transform.position, SpawnPoints [i].transform.rotation) as GameObject;
 			// Tag and name follow the spawn index, e.g. "Opponent1". Each such tag must exist in
 			// the project.
-			_playerCar.gameObject.tag = "Opponent"+i.ToString ();
-			_playerCar.gameObject.name = "Opponent" + i.ToString ();
+			_playerCar.tag = "Opponent"+i.ToString ();
+			_playerCar.name = "Opponent" + i.ToString ();
 			
 			_playerCar.GetComponent<RCC_AICarController> ().enabled = true;
 			// Opponents get half again their torque, e.g. 400 becomes 600.

@@ -37,7 +37,7 @@ public class pricep : MonoBehaviour
 		// joints are not needed.
 		if(GM1 && GM1.enablePricep)
 		{
-			Pricep = (Transform)Instantiate(GM1.pricep, CubePric.position + new Vector3(0,0,0), transform.rotation);
+			Pricep = (Transform)Instantiate(GM1.pricep, CubePric.position, transform.rotation);
 			Pricep.GetComponent<ConfigurableJoint>().connectedBody = transform.GetComponent<Rigidbody>();
 			Destroy(transform.GetComponent("CharacterJoint"));
 			Destroy(transform.GetComponent("SpringJoint"));
